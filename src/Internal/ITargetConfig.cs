@@ -53,7 +53,7 @@ namespace AndroidX.Camera.Core.Internal {
 		}
 #pragma warning restore 0169
 
-		global::Java.Lang.Class? TargetClass {
+		unsafe global::Java.Lang.Class? TargetClass {
 			[Register ("getTargetClass", "()Ljava/lang/Class;", "GetGetTargetClassHandler:AndroidX.Camera.Core.Internal.ITargetConfig, Xamarin.AndroidX.Camera.Core")]
 			get {
 				const string __id = "getTargetClass.()Ljava/lang/Class;";
@@ -82,7 +82,7 @@ namespace AndroidX.Camera.Core.Internal {
 		}
 #pragma warning restore 0169
 
-		string TargetName {
+		unsafe string TargetName {
 			[Register ("getTargetName", "()Ljava/lang/String;", "GetGetTargetNameHandler:AndroidX.Camera.Core.Internal.ITargetConfig, Xamarin.AndroidX.Camera.Core")]
 			get {
 				const string __id = "getTargetName.()Ljava/lang/String;";

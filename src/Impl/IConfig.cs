@@ -1,0 +1,7 @@
+using Android.Runtime;
+
+namespace AndroidX.Camera.Core.Impl {
+	[global::Android.Runtime.Register ("androidx/camera/core/impl/Config", "", "AndroidX.Camera.Core.Impl.IConfigInvoker")]
+	public interface IConfig : IJavaObject {
+	}
+}

@@ -1,0 +1,6 @@
+using Android.Runtime;
+
+namespace AndroidX.Camera.Core.Impl {
+	public interface IReadableConfig : IJavaObject {
+	}
+}

@@ -1,0 +1,7 @@
+using Android.Runtime;
+
+namespace AndroidX.Camera.Core.Impl {
+	[global::Android.Runtime.Register ("androidx/camera/core/impl/UseCaseConfigFactory", "", "AndroidX.Camera.Core.Impl.IUseCaseConfigFactoryInvoker")]
+	public interface IUseCaseConfigFactory : IJavaObject {
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using Android.Runtime;
+
+namespace AndroidX.Camera.Core.Impl {
+	[global::Android.Runtime.Register ("androidx/camera/core/impl/SessionConfig", DoNotGenerateAcw=true)]
+	public class SessionConfig : global::Java.Lang.Object {
+		public interface IOptionUnpacker : IJavaObject {
+		}
+
+		protected SessionConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
