@@ -2,13 +2,11 @@ using System;
 using Android.Runtime;
 
 namespace AndroidX.Camera.Core {
-	[global::Android.Runtime.Register ("androidx/camera/core/UseCase", DoNotGenerateAcw=true)]
 	public class UseCase : global::Java.Lang.Object {
 		[global::Android.Runtime.Register ("androidx/camera/core/UseCase$EventCallback", "", "AndroidX.Camera.Core.UseCase+IEventCallbackInvoker")]
 		public interface IEventCallback : IJavaObject {
 		}
 
-		[global::Android.Runtime.Register ("androidx/camera/core/UseCase$EventCallback", DoNotGenerateAcw=true)]
 		internal class IEventCallbackInvoker : global::Java.Lang.Object, IEventCallback {
 			public IEventCallbackInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		}

@@ -5,7 +5,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Java.Lang {
-	public class Object : IJavaObject, IDisposable {
+	public class Object : IJavaObject {
 		// Made with new, the object is a managed peer with a handle of its own.
 		public Object () => Handle = JNIEnv.Add (this);
 
@@ -18,8 +18,6 @@ namespace Java.Lang {
 		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 
 		protected virtual Type ThresholdType => GetType ();
-
-		public void Dispose () => Dispose (true);
 
 		protected virtual void Dispose (bool disposing) { }
 

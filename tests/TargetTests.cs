@@ -44,7 +44,6 @@ public class TargetTests {
 
 		Assert.Equal ("OPTION_TARGET_NAME", ITargetConfig.OptionTargetName!.ToString ());
 		Assert.Equal ("OPTION_TARGET_CLASS", ITargetConfig.OptionTargetClass!.ToString ());
-		Assert.Equal (ITargetConfig.OptionTargetName!.Handle, ITargetConfig.OptionTargetName!.Handle);
 	}
 
 	[Fact]

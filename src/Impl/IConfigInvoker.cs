@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace AndroidX.Camera.Core.Impl
 {
-	[global::Android.Runtime.Register ("androidx/camera/core/impl/Config", DoNotGenerateAcw=true)]
 	internal class IConfigInvoker : global::Java.Lang.Object, global::AndroidX.Camera.Core.Impl.IConfig {
 		public IConfigInvoker (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer) { }
 	}

@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 
 namespace AndroidX.Camera.Core.Impl {
-	[global::Android.Runtime.Register ("androidx/camera/core/impl/SessionConfig", DoNotGenerateAcw=true)]
 	public class SessionConfig : global::Java.Lang.Object {
 		public interface IOptionUnpacker : IJavaObject {
 		}
