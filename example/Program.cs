@@ -38,5 +38,5 @@ class Executor : Java.Lang.Object, Java.Util.Concurrent.IExecutor {
 
 // Keeps the sizes no wider than full HD.
 class HdFilter : Java.Lang.Object, IResolutionFilter {
-	public IList<Size>? Filter (IList<Size>? p0, int p1) => p0!.Where (s => int.Parse (s.ToString ()!.Split ('x') [0]) <= 1920).ToList ();
+	public IList<Size>? Filter (IList<Size>? sizes, int rotation) => sizes!.Where (s => int.Parse (s.ToString ()!.Split ('x') [0]) <= 1920).ToList ();
 }

@@ -21,9 +21,9 @@ public class BuilderTests {
 	class EventBuilder : Java.Lang.Object, IUseCaseEventConfigBuilder {
 		public UseCase.IEventCallback? Callback;
 
-		public Java.Lang.Object SetUseCaseEventCallback (UseCase.IEventCallback? p0)
+		public Java.Lang.Object SetUseCaseEventCallback (UseCase.IEventCallback? eventCallback)
 		{
-			Callback = p0;
+			Callback = eventCallback;
 			return this;
 		}
 	}

@@ -22,9 +22,9 @@ public class CallbackTests {
 		public readonly Factory Made = new ();
 		public Context? Context;
 
-		public IUseCaseConfigFactory? NewInstance (Context? p0)
+		public IUseCaseConfigFactory? NewInstance (Context? context)
 		{
-			Context = p0;
+			Context = context;
 			return Made;
 		}
 	}
@@ -33,10 +33,10 @@ public class CallbackTests {
 	class SizeFilter : Java.Lang.Object, IResolutionFilter {
 		public int Rotation;
 
-		public IList<Size>? Filter (IList<Size>? p0, int p1)
+		public IList<Size>? Filter (IList<Size>? sizes, int rotation)
 		{
-			Rotation = p1;
-			return p0!.Where (s => int.Parse (s.ToString ()!.Split ('x') [0]) <= 1280).Reverse ().ToList ();
+			Rotation = rotation;
+			return sizes!.Where (s => int.Parse (s.ToString ()!.Split ('x') [0]) <= 1280).Reverse ().ToList ();
 		}
 	}
 

@@ -10,15 +10,15 @@ public class TargetTests {
 		public string? Name;
 		public Java.Lang.Class? Class;
 
-		public Java.Lang.Object SetTargetName (string? p0)
+		public Java.Lang.Object SetTargetName (string? targetName)
 		{
-			Name = p0;
+			Name = targetName;
 			return this;
 		}
 
-		public Java.Lang.Object SetTargetClass (Java.Lang.Class? p0)
+		public Java.Lang.Object SetTargetClass (Java.Lang.Class? targetClass)
 		{
-			Class = p0;
+			Class = targetClass;
 			return this;
 		}
 	}

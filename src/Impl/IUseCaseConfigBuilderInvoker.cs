@@ -67,125 +67,125 @@ namespace AndroidX.Camera.Core.Impl
 		}
 
 		IntPtr id_setCameraSelector_Landroidx_camera_core_CameraSelector_;
-		public unsafe global::Java.Lang.Object? SetCameraSelector (global::AndroidX.Camera.Core.CameraSelector p0)
+		public unsafe global::Java.Lang.Object? SetCameraSelector (global::AndroidX.Camera.Core.CameraSelector cameraSelector)
 		{
 			if (id_setCameraSelector_Landroidx_camera_core_CameraSelector_ == IntPtr.Zero)
 				id_setCameraSelector_Landroidx_camera_core_CameraSelector_ = JNIEnv.GetMethodID (class_ref, "setCameraSelector", "(Landroidx/camera/core/CameraSelector;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (cameraSelector == null ? IntPtr.Zero : ((global::Java.Lang.Object) cameraSelector).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setCameraSelector_Landroidx_camera_core_CameraSelector_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setCaptureOptionUnpacker_Landroidx_camera_core_impl_CaptureConfig_OptionUnpacker_;
-		public unsafe global::Java.Lang.Object? SetCaptureOptionUnpacker (global::AndroidX.Camera.Core.Impl.CaptureConfig.IOptionUnpacker p0)
+		public unsafe global::Java.Lang.Object? SetCaptureOptionUnpacker (global::AndroidX.Camera.Core.Impl.CaptureConfig.IOptionUnpacker optionUnpacker)
 		{
 			if (id_setCaptureOptionUnpacker_Landroidx_camera_core_impl_CaptureConfig_OptionUnpacker_ == IntPtr.Zero)
 				id_setCaptureOptionUnpacker_Landroidx_camera_core_impl_CaptureConfig_OptionUnpacker_ = JNIEnv.GetMethodID (class_ref, "setCaptureOptionUnpacker", "(Landroidx/camera/core/impl/CaptureConfig$OptionUnpacker;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (optionUnpacker == null ? IntPtr.Zero : ((global::Java.Lang.Object) optionUnpacker).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setCaptureOptionUnpacker_Landroidx_camera_core_impl_CaptureConfig_OptionUnpacker_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_;
-		public unsafe global::Java.Lang.Object? SetCaptureType (global::AndroidX.Camera.Core.Impl.UseCaseConfigFactoryCaptureType p0)
+		public unsafe global::Java.Lang.Object? SetCaptureType (global::AndroidX.Camera.Core.Impl.UseCaseConfigFactoryCaptureType captureType)
 		{
 			if (id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_ == IntPtr.Zero)
 				id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_ = JNIEnv.GetMethodID (class_ref, "setCaptureType", "(Landroidx/camera/core/impl/UseCaseConfigFactory$CaptureType;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (captureType == null ? IntPtr.Zero : ((global::Java.Lang.Object) captureType).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_;
-		public unsafe global::Java.Lang.Object? SetDefaultCaptureConfig (global::AndroidX.Camera.Core.Impl.CaptureConfig p0)
+		public unsafe global::Java.Lang.Object? SetDefaultCaptureConfig (global::AndroidX.Camera.Core.Impl.CaptureConfig captureConfig)
 		{
 			if (id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_ == IntPtr.Zero)
 				id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_ = JNIEnv.GetMethodID (class_ref, "setDefaultCaptureConfig", "(Landroidx/camera/core/impl/CaptureConfig;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (captureConfig == null ? IntPtr.Zero : ((global::Java.Lang.Object) captureConfig).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_;
-		public unsafe global::Java.Lang.Object? SetDefaultSessionConfig (global::AndroidX.Camera.Core.Impl.SessionConfig p0)
+		public unsafe global::Java.Lang.Object? SetDefaultSessionConfig (global::AndroidX.Camera.Core.Impl.SessionConfig sessionConfig)
 		{
 			if (id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_ == IntPtr.Zero)
 				id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_ = JNIEnv.GetMethodID (class_ref, "setDefaultSessionConfig", "(Landroidx/camera/core/impl/SessionConfig;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (sessionConfig == null ? IntPtr.Zero : ((global::Java.Lang.Object) sessionConfig).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setHighResolutionDisabled_Z;
-		public unsafe global::Java.Lang.Object? SetHighResolutionDisabled (bool p0)
+		public unsafe global::Java.Lang.Object? SetHighResolutionDisabled (bool disabled)
 		{
 			if (id_setHighResolutionDisabled_Z == IntPtr.Zero)
 				id_setHighResolutionDisabled_Z = JNIEnv.GetMethodID (class_ref, "setHighResolutionDisabled", "(Z)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
+			__args [0] = new JValue (disabled);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setHighResolutionDisabled_Z, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setSessionOptionUnpacker_Landroidx_camera_core_impl_SessionConfig_OptionUnpacker_;
-		public unsafe global::Java.Lang.Object? SetSessionOptionUnpacker (global::AndroidX.Camera.Core.Impl.SessionConfig.IOptionUnpacker p0)
+		public unsafe global::Java.Lang.Object? SetSessionOptionUnpacker (global::AndroidX.Camera.Core.Impl.SessionConfig.IOptionUnpacker optionUnpacker)
 		{
 			if (id_setSessionOptionUnpacker_Landroidx_camera_core_impl_SessionConfig_OptionUnpacker_ == IntPtr.Zero)
 				id_setSessionOptionUnpacker_Landroidx_camera_core_impl_SessionConfig_OptionUnpacker_ = JNIEnv.GetMethodID (class_ref, "setSessionOptionUnpacker", "(Landroidx/camera/core/impl/SessionConfig$OptionUnpacker;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (optionUnpacker == null ? IntPtr.Zero : ((global::Java.Lang.Object) optionUnpacker).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setSessionOptionUnpacker_Landroidx_camera_core_impl_SessionConfig_OptionUnpacker_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setSurfaceOccupancyPriority_I;
-		public unsafe global::Java.Lang.Object? SetSurfaceOccupancyPriority (int p0)
+		public unsafe global::Java.Lang.Object? SetSurfaceOccupancyPriority (int priority)
 		{
 			if (id_setSurfaceOccupancyPriority_I == IntPtr.Zero)
 				id_setSurfaceOccupancyPriority_I = JNIEnv.GetMethodID (class_ref, "setSurfaceOccupancyPriority", "(I)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
+			__args [0] = new JValue (priority);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setSurfaceOccupancyPriority_I, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setZslDisabled_Z;
-		public unsafe global::Java.Lang.Object? SetZslDisabled (bool p0)
+		public unsafe global::Java.Lang.Object? SetZslDisabled (bool disabled)
 		{
 			if (id_setZslDisabled_Z == IntPtr.Zero)
 				id_setZslDisabled_Z = JNIEnv.GetMethodID (class_ref, "setZslDisabled", "(Z)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
+			__args [0] = new JValue (disabled);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setZslDisabled_Z, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setTargetClass_Ljava_lang_Class_;
-		public unsafe global::Java.Lang.Object? SetTargetClass (global::Java.Lang.Class? p0)
+		public unsafe global::Java.Lang.Object? SetTargetClass (global::Java.Lang.Class? targetClass)
 		{
 			if (id_setTargetClass_Ljava_lang_Class_ == IntPtr.Zero)
 				id_setTargetClass_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "setTargetClass", "(Ljava/lang/Class;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : ((global::Java.Lang.Object) targetClass).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetClass_Ljava_lang_Class_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		IntPtr id_setTargetName_Ljava_lang_String_;
-		public unsafe global::Java.Lang.Object? SetTargetName (string? p0)
+		public unsafe global::Java.Lang.Object? SetTargetName (string? targetName)
 		{
 			if (id_setTargetName_Ljava_lang_String_ == IntPtr.Zero)
 				id_setTargetName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setTargetName", "(Ljava/lang/String;)Ljava/lang/Object;");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_targetName = JNIEnv.NewString (targetName);
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
+			__args [0] = new JValue (native_targetName);
 			global::Java.Lang.Object? __ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetName_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef)!;
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_targetName);
 			return __ret;
 		}
 
 		IntPtr id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_;
-		public unsafe global::Java.Lang.Object? SetUseCaseEventCallback (global::AndroidX.Camera.Core.UseCase.IEventCallback? p0)
+		public unsafe global::Java.Lang.Object? SetUseCaseEventCallback (global::AndroidX.Camera.Core.UseCase.IEventCallback? eventCallback)
 		{
 			if (id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ == IntPtr.Zero)
 				id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ = JNIEnv.GetMethodID (class_ref, "setUseCaseEventCallback", "(Landroidx/camera/core/UseCase$EventCallback;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (eventCallback == null ? IntPtr.Zero : ((global::Java.Lang.Object) eventCallback).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 

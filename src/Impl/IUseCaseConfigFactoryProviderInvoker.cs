@@ -65,21 +65,21 @@ namespace AndroidX.Camera.Core.Impl
 			return cb_newInstance_Landroid_content_Context_;
 		}
 
-		static IntPtr n_NewInstance_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_NewInstance_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_context)
 		{
 			global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactoryProvider __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactoryProvider> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Content.Context? p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.NewInstance (p0));
+			global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.NewInstance (context));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_newInstance_Landroid_content_Context_;
-		public unsafe global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactory? NewInstance (global::Android.Content.Context? p0)
+		public unsafe global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactory? NewInstance (global::Android.Content.Context? context)
 		{
 			if (id_newInstance_Landroid_content_Context_ == IntPtr.Zero)
 				id_newInstance_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "newInstance", "(Landroid/content/Context;)Landroidx/camera/core/impl/UseCaseConfigFactory;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 			return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactory> (JNIEnv.CallObjectMethod (Handle, id_newInstance_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 

@@ -82,16 +82,16 @@ namespace AndroidX.Camera.Core.Internal
 		/// <summary>
 		/// Java-to-managed callback; incoming handles stay owned by Java, hence DoNotTransfer.
 		/// </summary>
-		static IntPtr n_SetIoExecutor_Ljava_util_concurrent_Executor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_SetIoExecutor_Ljava_util_concurrent_Executor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_executor)
 		{
 			global::AndroidX.Camera.Core.Internal.IIoConfigBuilder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Internal.IIoConfigBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Java.Util.Concurrent.IExecutor? p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Concurrent.IExecutor> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.SetIoExecutor (p0));
+			global::Java.Util.Concurrent.IExecutor? executor = global::Java.Lang.Object.GetObject<global::Java.Util.Concurrent.IExecutor> (native_executor, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.SetIoExecutor (executor));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_setIoExecutor_Ljava_util_concurrent_Executor_;
-		public unsafe global::Java.Lang.Object? SetIoExecutor (global::Java.Util.Concurrent.IExecutor? p0)
+		public unsafe global::Java.Lang.Object? SetIoExecutor (global::Java.Util.Concurrent.IExecutor? executor)
 		{
 			// The method ID is resolved lazily against the runtime class and then reused.
 			if (id_setIoExecutor_Ljava_util_concurrent_Executor_ == IntPtr.Zero)
@@ -99,7 +99,7 @@ namespace AndroidX.Camera.Core.Internal
 			JValue* __args = stackalloc JValue [1];
 			// A null executor becomes a null Java reference; the managed wrapper is only used for
 			// its handle.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (executor == null ? IntPtr.Zero : ((global::Java.Lang.Object) executor).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setIoExecutor_Ljava_util_concurrent_Executor_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 

@@ -8,10 +8,10 @@ namespace AndroidX.Camera.Core.Internal {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.core.internal']/interface[@name='TargetConfig.Builder']/method[@name='setTargetClass' and count(parameter)=1 and parameter[1][@type='java.lang.Class']]"
 		[Register ("setTargetClass", "(Ljava/lang/Class;)Ljava/lang/Object;", "GetSetTargetClass_Ljava_lang_Class_Handler:AndroidX.Camera.Core.Internal.ITargetConfigBuilderInvoker, Xamarin.AndroidX.Camera.Core")]
-		Java.Lang.Object? SetTargetClass (Java.Lang.Class? p0);
+		Java.Lang.Object? SetTargetClass (Java.Lang.Class? targetClass);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.camera.core.internal']/interface[@name='TargetConfig.Builder']/method[@name='setTargetName' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("setTargetName", "(Ljava/lang/String;)Ljava/lang/Object;", "GetSetTargetName_Ljava_lang_String_Handler:AndroidX.Camera.Core.Internal.ITargetConfigBuilderInvoker, Xamarin.AndroidX.Camera.Core")]
-		Java.Lang.Object? SetTargetName (string? p0);
+		Java.Lang.Object? SetTargetName (string? targetName);
 	}
 }

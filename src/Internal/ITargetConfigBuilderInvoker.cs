@@ -89,16 +89,16 @@ namespace AndroidX.Camera.Core.Internal
 		/// Called from Java: neither handle is owned here, so both are wrapped with DoNotTransfer,
 		/// and the result goes back as a new local reference.
 		/// </summary>
-		static IntPtr n_SetTargetClass_Ljava_lang_Class_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_SetTargetClass_Ljava_lang_Class_ (IntPtr jnienv, IntPtr native__this, IntPtr native_targetClass)
 		{
 			global::AndroidX.Camera.Core.Internal.ITargetConfigBuilder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Internal.ITargetConfigBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Java.Lang.Class? p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.SetTargetClass (p0));
+			global::Java.Lang.Class? targetClass = global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (native_targetClass, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.SetTargetClass (targetClass));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_setTargetClass_Ljava_lang_Class_;
-		public unsafe global::Java.Lang.Object? SetTargetClass (global::Java.Lang.Class? p0)
+		public unsafe global::Java.Lang.Object? SetTargetClass (global::Java.Lang.Class? targetClass)
 		{
 			// The method ID is looked up on first call and cached per instance; zero means not yet
 			// resolved.
@@ -106,7 +106,7 @@ namespace AndroidX.Camera.Core.Internal
 				id_setTargetClass_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "setTargetClass", "(Ljava/lang/Class;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
 			// A null class is passed to Java as a null reference.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : ((global::Java.Lang.Object) targetClass).Handle);
 			// The Java call returns a local reference, which the wrapper takes over and releases.
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetClass_Ljava_lang_Class_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
@@ -120,26 +120,26 @@ namespace AndroidX.Camera.Core.Internal
 			return cb_setTargetName_Ljava_lang_String_;
 		}
 
-		static IntPtr n_SetTargetName_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_SetTargetName_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_targetName)
 		{
 			global::AndroidX.Camera.Core.Internal.ITargetConfigBuilder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Internal.ITargetConfigBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.SetTargetName (p0));
+			string? targetName = JNIEnv.GetString (native_targetName, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.SetTargetName (targetName));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_setTargetName_Ljava_lang_String_;
-		public unsafe global::Java.Lang.Object? SetTargetName (string? p0)
+		public unsafe global::Java.Lang.Object? SetTargetName (string? targetName)
 		{
 			if (id_setTargetName_Ljava_lang_String_ == IntPtr.Zero)
 				id_setTargetName_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setTargetName", "(Ljava/lang/String;)Ljava/lang/Object;");
 			// NewString makes a local reference that this method owns; it is freed after the call,
 			// once the result has been wrapped.
-			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_targetName = JNIEnv.NewString (targetName);
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
+			__args [0] = new JValue (native_targetName);
 			global::Java.Lang.Object? __ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetName_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef)!;
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_targetName);
 			return __ret;
 		}
 

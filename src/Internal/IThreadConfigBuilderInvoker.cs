@@ -65,21 +65,21 @@ namespace AndroidX.Camera.Core.Internal
 			return cb_setBackgroundExecutor_Ljava_util_concurrent_Executor_;
 		}
 
-		static IntPtr n_SetBackgroundExecutor_Ljava_util_concurrent_Executor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_SetBackgroundExecutor_Ljava_util_concurrent_Executor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_executor)
 		{
 			global::AndroidX.Camera.Core.Internal.IThreadConfigBuilder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Internal.IThreadConfigBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Java.Util.Concurrent.IExecutor? p0 = global::Java.Lang.Object.GetObject<global::Java.Util.Concurrent.IExecutor> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.SetBackgroundExecutor (p0));
+			global::Java.Util.Concurrent.IExecutor? executor = global::Java.Lang.Object.GetObject<global::Java.Util.Concurrent.IExecutor> (native_executor, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.SetBackgroundExecutor (executor));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_setBackgroundExecutor_Ljava_util_concurrent_Executor_;
-		public unsafe global::Java.Lang.Object? SetBackgroundExecutor (global::Java.Util.Concurrent.IExecutor? p0)
+		public unsafe global::Java.Lang.Object? SetBackgroundExecutor (global::Java.Util.Concurrent.IExecutor? executor)
 		{
 			if (id_setBackgroundExecutor_Ljava_util_concurrent_Executor_ == IntPtr.Zero)
 				id_setBackgroundExecutor_Ljava_util_concurrent_Executor_ = JNIEnv.GetMethodID (class_ref, "setBackgroundExecutor", "(Ljava/util/concurrent/Executor;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (executor == null ? IntPtr.Zero : ((global::Java.Lang.Object) executor).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setBackgroundExecutor_Ljava_util_concurrent_Executor_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 

@@ -65,21 +65,21 @@ namespace AndroidX.Camera.Core.Internal
 			return cb_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_;
 		}
 
-		static IntPtr n_SetUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_SetUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_eventCallback)
 		{
 			global::AndroidX.Camera.Core.Internal.IUseCaseEventConfigBuilder __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Internal.IUseCaseEventConfigBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::AndroidX.Camera.Core.UseCase.IEventCallback? p0 = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.UseCase.IEventCallback> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.SetUseCaseEventCallback (p0));
+			global::AndroidX.Camera.Core.UseCase.IEventCallback? eventCallback = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.UseCase.IEventCallback> (native_eventCallback, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.SetUseCaseEventCallback (eventCallback));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_;
-		public unsafe global::Java.Lang.Object? SetUseCaseEventCallback (global::AndroidX.Camera.Core.UseCase.IEventCallback? p0)
+		public unsafe global::Java.Lang.Object? SetUseCaseEventCallback (global::AndroidX.Camera.Core.UseCase.IEventCallback? eventCallback)
 		{
 			if (id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ == IntPtr.Zero)
 				id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_ = JNIEnv.GetMethodID (class_ref, "setUseCaseEventCallback", "(Landroidx/camera/core/UseCase$EventCallback;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (eventCallback == null ? IntPtr.Zero : ((global::Java.Lang.Object) eventCallback).Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setUseCaseEventCallback_Landroidx_camera_core_UseCase_EventCallback_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 

@@ -65,25 +65,25 @@ namespace AndroidX.Camera.Core.ResolutionSelector
 			return cb_filter_Ljava_util_List_I;
 		}
 
-		static IntPtr n_Filter_Ljava_util_List_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
+		static IntPtr n_Filter_Ljava_util_List_I (IntPtr jnienv, IntPtr native__this, IntPtr native_sizes, int rotation)
 		{
 			global::AndroidX.Camera.Core.ResolutionSelector.IResolutionFilter __this = global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.ResolutionSelector.IResolutionFilter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			System.Collections.Generic.IList<global::Android.Util.Size>? p0 = global::Android.Runtime.JavaList<global::Android.Util.Size>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaList<global::Android.Util.Size>.ToLocalJniHandle (__this.Filter (p0, p1));
+			System.Collections.Generic.IList<global::Android.Util.Size>? sizes = global::Android.Runtime.JavaList<global::Android.Util.Size>.FromJniHandle (native_sizes, JniHandleOwnership.DoNotTransfer);
+			return global::Android.Runtime.JavaList<global::Android.Util.Size>.ToLocalJniHandle (__this.Filter (sizes, rotation));
 		}
 #pragma warning restore 0169
 
 		IntPtr id_filter_Ljava_util_List_I;
-		public unsafe System.Collections.Generic.IList<global::Android.Util.Size>? Filter (System.Collections.Generic.IList<global::Android.Util.Size>? p0, int p1)
+		public unsafe System.Collections.Generic.IList<global::Android.Util.Size>? Filter (System.Collections.Generic.IList<global::Android.Util.Size>? sizes, int rotation)
 		{
 			if (id_filter_Ljava_util_List_I == IntPtr.Zero)
 				id_filter_Ljava_util_List_I = JNIEnv.GetMethodID (class_ref, "filter", "(Ljava/util/List;I)Ljava/util/List;");
-			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Android.Util.Size>.ToLocalJniHandle (p0);
+			IntPtr native_sizes = global::Android.Runtime.JavaList<global::Android.Util.Size>.ToLocalJniHandle (sizes);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_p0);
-			__args [1] = new JValue (p1);
+			__args [0] = new JValue (native_sizes);
+			__args [1] = new JValue (rotation);
 			System.Collections.Generic.IList<global::Android.Util.Size>? __ret = global::Android.Runtime.JavaList<global::Android.Util.Size>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_filter_Ljava_util_List_I, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_sizes);
 			return __ret;
 		}
 
