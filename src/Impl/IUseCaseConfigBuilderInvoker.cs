@@ -72,7 +72,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_setCameraSelector_Landroidx_camera_core_CameraSelector_ == IntPtr.Zero)
 				id_setCameraSelector_Landroidx_camera_core_CameraSelector_ = JNIEnv.GetMethodID (class_ref, "setCameraSelector", "(Landroidx/camera/core/CameraSelector;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (cameraSelector == null ? IntPtr.Zero : ((global::Java.Lang.Object) cameraSelector).Handle);
+			__args [0] = new JValue (cameraSelector == null ? IntPtr.Zero : cameraSelector.Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setCameraSelector_Landroidx_camera_core_CameraSelector_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
@@ -92,7 +92,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_ == IntPtr.Zero)
 				id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_ = JNIEnv.GetMethodID (class_ref, "setCaptureType", "(Landroidx/camera/core/impl/UseCaseConfigFactory$CaptureType;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (captureType == null ? IntPtr.Zero : ((global::Java.Lang.Object) captureType).Handle);
+			__args [0] = new JValue (captureType == null ? IntPtr.Zero : captureType.Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setCaptureType_Landroidx_camera_core_impl_UseCaseConfigFactory_CaptureType_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
@@ -102,7 +102,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_ == IntPtr.Zero)
 				id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_ = JNIEnv.GetMethodID (class_ref, "setDefaultCaptureConfig", "(Landroidx/camera/core/impl/CaptureConfig;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (captureConfig == null ? IntPtr.Zero : ((global::Java.Lang.Object) captureConfig).Handle);
+			__args [0] = new JValue (captureConfig == null ? IntPtr.Zero : captureConfig.Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setDefaultCaptureConfig_Landroidx_camera_core_impl_CaptureConfig_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
@@ -112,7 +112,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_ == IntPtr.Zero)
 				id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_ = JNIEnv.GetMethodID (class_ref, "setDefaultSessionConfig", "(Landroidx/camera/core/impl/SessionConfig;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (sessionConfig == null ? IntPtr.Zero : ((global::Java.Lang.Object) sessionConfig).Handle);
+			__args [0] = new JValue (sessionConfig == null ? IntPtr.Zero : sessionConfig.Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setDefaultSessionConfig_Landroidx_camera_core_impl_SessionConfig_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
@@ -162,7 +162,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_setTargetClass_Ljava_lang_Class_ == IntPtr.Zero)
 				id_setTargetClass_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "setTargetClass", "(Ljava/lang/Class;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : ((global::Java.Lang.Object) targetClass).Handle);
+			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : targetClass.Handle);
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetClass_Ljava_lang_Class_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 

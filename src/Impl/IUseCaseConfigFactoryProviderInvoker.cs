@@ -79,7 +79,7 @@ namespace AndroidX.Camera.Core.Impl
 			if (id_newInstance_Landroid_content_Context_ == IntPtr.Zero)
 				id_newInstance_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "newInstance", "(Landroid/content/Context;)Landroidx/camera/core/impl/UseCaseConfigFactory;");
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+			__args [0] = new JValue (context == null ? IntPtr.Zero : context.Handle);
 			return global::Java.Lang.Object.GetObject<global::AndroidX.Camera.Core.Impl.IUseCaseConfigFactory> (JNIEnv.CallObjectMethod (Handle, id_newInstance_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 

@@ -124,7 +124,7 @@ namespace AndroidX.Camera.Core.Internal {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// Null maps to a null Java reference, which the Java side sees as the fallback
 				// when the option is absent.
-				__args [0] = new JniArgumentValue ((valueIfMissing == null) ? IntPtr.Zero : ((global::Java.Lang.Object) valueIfMissing).Handle);
+				__args [0] = new JniArgumentValue ((valueIfMissing == null) ? IntPtr.Zero : valueIfMissing.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {

@@ -106,7 +106,7 @@ namespace AndroidX.Camera.Core.Internal
 				id_setTargetClass_Ljava_lang_Class_ = JNIEnv.GetMethodID (class_ref, "setTargetClass", "(Ljava/lang/Class;)Ljava/lang/Object;");
 			JValue* __args = stackalloc JValue [1];
 			// A null class is passed to Java as a null reference.
-			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : ((global::Java.Lang.Object) targetClass).Handle);
+			__args [0] = new JValue (targetClass == null ? IntPtr.Zero : targetClass.Handle);
 			// The Java call returns a local reference, which the wrapper takes over and releases.
 			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_setTargetClass_Ljava_lang_Class_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
