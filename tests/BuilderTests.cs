@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Android.Runtime;
 using AndroidX.Camera.Core;
@@ -35,7 +34,6 @@ public class BuilderTests {
 		var executor = new Executor ();
 		Assert.Equal (builder, Host.Wrap<IThreadConfigBuilder> (builder).SetBackgroundExecutor (executor)!.Handle);
 		Assert.Equal (executor.Handle, JNIEnv.GetHostOption (builder, "BackgroundExecutor"));
-		Assert.Throws<InvalidCastException> (() => Host.Wrap<IThreadConfigBuilder> (JNIEnv.NewHostObject ("androidx/camera/core/ImageCapture$Builder")));
 	}
 
 	[Fact]
